@@ -27,23 +27,23 @@ public class GameCompleteScript : MonoBehaviour
 
         if (other.gameObject.tag == "GameOver")
         {
-            if (LevelController.SelectedLevel - 1 == 0)
+            if (Constant.SelectedLevel - 1 == 0)
             {
                 pause.controlsEnable[0].SetActive(false);
             }
-            if (LevelController.SelectedLevel - 1 == 1)
+            if (Constant.SelectedLevel - 1 == 1)
             {
                 pause.controlsEnable[1].SetActive(false);
             }
-            if (LevelController.SelectedLevel - 1 == 2)
+            if (Constant.SelectedLevel - 1 == 2)
             {
                 pause.controlsEnable[2].SetActive(false);
             }
-            if (LevelController.SelectedLevel - 1 == 3)
+            if (Constant.SelectedLevel - 1 == 3)
             {
                 pause.controlsEnable[3].SetActive(false);
             }
-            if (LevelController.SelectedLevel - 1 == 4)
+            if (Constant.SelectedLevel - 1 == 4)
             {
                 pause.controlsEnable[4].SetActive(false);
             }
@@ -57,23 +57,23 @@ public class GameCompleteScript : MonoBehaviour
     {
         if (other.gameObject.tag == "GameOver")
         {
-            if (LevelController.SelectedLevel - 1 == 0)
+            if (Constant.SelectedLevel - 1 == 0)
             {
                 pause.controlsEnable[0].SetActive(false);
             }
-            if (LevelController.SelectedLevel - 1 == 1)
+            if (Constant.SelectedLevel - 1 == 1)
             {
                 pause.controlsEnable[1].SetActive(false);
             }
-            if (LevelController.SelectedLevel - 1 == 2)
+            if (Constant.SelectedLevel - 1 == 2)
             {
                 pause.controlsEnable[2].SetActive(false);
             }
-            if (LevelController.SelectedLevel - 1 == 3)
+            if (Constant.SelectedLevel - 1 == 3)
             {
                 pause.controlsEnable[3].SetActive(false);
             }
-            if (LevelController.SelectedLevel - 1 == 4)
+            if (Constant.SelectedLevel - 1 == 4)
             {
                 pause.controlsEnable[4].SetActive(false);
             }
