@@ -13,9 +13,14 @@ namespace UnityEngine
         internal static double time;
         public static readonly List<string> Labels = new List<string>();
 
+        internal static IEnumerable<GameObject> Active()
+        {
+            return objects.Where(o => o.activeSelf && !o.destroyed);
+        }
+
         internal static List<Component> Live()
         {
-            return objects.Where(o => o.activeSelf && !o.destroyed).SelectMany(o => o.components).ToList();
+            return Active().SelectMany(o => o.components).ToList();
         }
 
         internal static void After(float seconds, Action action)
@@ -124,7 +129,7 @@ namespace UnityEngine
 
         public static GameObject FindGameObjectWithTag(string tag)
         {
-            return Scene.objects.FirstOrDefault(o => o.activeSelf && !o.destroyed && o.tag == tag);
+            return Scene.Active().FirstOrDefault(o => o.tag == tag);
         }
 
         public void SendMessage(string methodName, object value)
