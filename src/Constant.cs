@@ -57,8 +57,7 @@ public class Constant : MonoBehaviour
 
     public static void SetTotalStars(int newCount)
     {
-        int stars = GetTotalStars();
-        int count = stars + newCount;
+        int count = GetTotalStars() + newCount;
 
         PlayerPrefs.SetInt("TotalStars", count);
         PlayerPrefs.Save();
