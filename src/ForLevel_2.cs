@@ -14,12 +14,12 @@ public class ForLevel_2 : MonoBehaviour {
 		
 	}
 
-	public void IsVoiletStatic(int a)
+	public void IsVoiletStatic(int index)
 	{
-		voilet [a].SetActive (true);	
+		voilet [index].SetActive (true);	
 	}
-	public void IsVoiletStatic_Off(int a)
+	public void IsVoiletStatic_Off(int index)
 	{
-		voilet [a].SetActive (false);
+		voilet [index].SetActive (false);
 	}
 }
