@@ -3,13 +3,13 @@ using UnityEngine;
 public class GameOver_CompleteScript : MonoBehaviour
 {
 
-    GameController_ gc;
+    GameController_ gameController;
 
     // Use this for initialization
     void Start()
     {
 
-        gc = FindObjectOfType<GameController_>();
+        gameController = FindObjectOfType<GameController_>();
 
     }
 
